@@ -1,0 +1,15 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class mapCamera : MonoBehaviour
+{
+    public virtual void  Start (){
+    }
+
+    public virtual void  Update (){
+    }
+
+    public virtual void  Main (){
+    }
+}
