@@ -21,6 +21,11 @@ public class GemBlue : MonoBehaviour
 	public void Start()
 	{
 		targetPosition = new Vector3(0,1000,0);
+		
+		shieldOnBool = PlayerPrefs.HasKey ("Shield_On");
+		shield.gameObject.SetActive (shieldOnBool);
+		if(shieldOnBool)
+			musicSwitcherScript.ShieldSound();
 	}
 	
 	public void OnBecameVisible()  	// CULLING
