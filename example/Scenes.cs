@@ -140,7 +140,8 @@ public static class Scenes
         chooser.LC_obj = levels;
 
         // Shop: every button menuTouches names, with the unlock, play, on and off objects.
-        GameObject shop = Obj("AchievementsPlanes", null, 100, 0, 0, false);
+        GameObject shop = Button("AchievementsPlanes", null, 100, 0, false, 1);
+        shop.GetComponent<Collider>().size = new Vector3(20, 12, 0); // the shop's backdrop
         menuTouches shopTouch = Add<menuTouches>(Obj("Achievements", shop));
         string[] shopButtons = { "A0Maze_play", "A0Maze_Brazil", "A0Maze_Turkey", "A0Maze_Mexico", "A0Maze_Russia", "A0Maze_Indonesia", "A0Maze_Normal",
             "A1Like", "A11Soldier_play", "A2African_unlock", "A2African_play", "A33Mazecraft_unlock", "A33Mazecraft_play", "A44Doogie_unlock",
@@ -322,5 +323,13 @@ public static class Scenes
         infographics3d pinchStep = Add<infographics3d>(Obj("2Dinfographics"));
         pinchStep.slide_infographics = Seen("slide_2D", active: false); pinchStep.slide_pinch = slidePinch;
         pinchStep.Camera2D = mapCamera; pinchStep.touchcameraScript = touchCamera;
+
+        // Scripts with nothing to do yet, where their names put them.
+        Add<mapCamera>(mapCamera);
+        Add<GUIbuttons>(gui.gameObject);
+        Add<loading>(Obj("loading"));
+        Add<Point>(Obj("Point", Add<WaypointMaster>(Obj("WaypointMaster")).gameObject));
+        Add<eruption>(Obj("eruption"));
+        Add<eruption_new>(Obj("eruption_new"));
     }
 }
