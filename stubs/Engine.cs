@@ -48,8 +48,8 @@ namespace UnityEngine
         // A fresh start: no objects, no saved prefs, time at zero.
         public static void Reset()
         {
-            foreach (GameObject o in objects) o.destroyed = true;
-            objects.Clear(); log.Clear(); destroys.Clear(); routines.Clear(); inside.Clear(); visible.Clear();
+            Unload();
+            log.Clear();
             PlayerPrefs.values.Clear();
             Shown = Buttons = new List<string>();
             clock = Time.time = 0; Time.timeScale = 1; AudioListener.volume = 1; QualitySettings.level = 3;
@@ -106,15 +106,25 @@ namespace UnityEngine
         {
             int index = dueScene;
             dueScene = -1;
-            foreach (GameObject o in objects) o.destroyed = true;
-            objects.Clear(); destroys.Clear(); routines.Clear(); inside.Clear(); visible.Clear();
+            Unload();
             Application.loadedLevel = index;
             Application.loadedLevelName = scenes[index].name;
             building = true;
             try { scenes[index].build(); } finally { building = false; }
             Debug.Log("scene: " + scenes[index].name);
-            foreach (Component c in objects.ToList().SelectMany(o => o.components.ToList())) if (Live(c) && !c.awoken) { c.awoken = true; Call(c, "Awake"); }
+            foreach (GameObject o in objects.Where(o => o.transform.parent == null).ToList()) Wake(o);
             dueOperation.isDone = true;
+        }
+
+        // Every old object goes; statics stay.
+        static void Unload()
+        {
+            foreach (GameObject o in objects)
+            {
+                o.destroyed = true;
+                foreach (Component c in o.components) c.destroyed = true;
+            }
+            objects.Clear(); destroys.Clear(); routines.Clear(); inside.Clear(); visible.Clear();
         }
 
         internal static List<T> Active<T>() where T : Component =>
@@ -241,14 +251,16 @@ namespace UnityEngine
             if (!building && Live(c)) { c.awoken = true; Call(c, "Awake"); }
         }
 
-        internal static void Send(GameObject o, string message, bool activeOnly, params object[] args)
+        internal static bool Send(GameObject o, string message, bool activeOnly, params object[] args)
         {
-            if (activeOnly && !o.activeInHierarchy) return;
-            foreach (Component c in o.components.ToList()) if (!c.destroyed) Call(c, message, args);
+            bool received = false;
+            if (activeOnly && !o.activeInHierarchy) return false;
+            foreach (Component c in o.components.ToList()) if (!c.destroyed) received |= Call(c, message, args);
+            return received;
         }
 
         // Messages are found by name, public or private, as the engine does.
-        static void Call(Component c, string message, params object[] args)
+        static bool Call(Component c, string message, params object[] args)
         {
             Type type = c.GetType();
             if (!methods.TryGetValue((type, message), out MethodInfo m))
@@ -258,13 +270,14 @@ namespace UnityEngine
                         .FirstOrDefault(x => x.Name == message && x.GetParameters().Length <= 1);
                 methods[(type, message)] = m;
             }
-            if (m == null) return;
+            if (m == null) return false;
             try
             {
                 object result = m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { args.FirstOrDefault() });
                 if (result is IEnumerator routine) StartRoutine((MonoBehaviour)c, routine);
             }
             catch (TargetInvocationException e) { Error(e.InnerException, c, message); }
+            return true;
         }
 
         static void Error(Exception e, Component c, string where) =>

@@ -52,7 +52,6 @@ namespace UnityEngine
             double half = degrees * Math.PI / 360;
             return new Quaternion(0, (float)Math.Sin(half), 0, (float)Math.Cos(half));
         }
-        internal float yaw => (float)(Math.Atan2(y, w) * 360 / Math.PI);
         public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
             a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,

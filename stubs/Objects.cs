@@ -77,7 +77,10 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
-        public void SendMessage(string methodName) => Engine.Send(this, methodName, true);
+        public void SendMessage(string methodName)
+        {
+            if (!Engine.Send(this, methodName, true)) Debug.Log("error: SendMessage " + methodName + " has no receiver");
+        }
         public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.objects.Where(o => o.tag == tag && o.activeInHierarchy).ToArray();
 
         public Renderer renderer => GetComponent<Renderer>();
