@@ -154,16 +154,6 @@ public static class Scenes
             Button(name, shop, -6 + 2 * (i % 7), 3 - 2 * (i / 7), !hidden);
         }
         GameObject S(string name) => made[name];
-        shopTouch.unlockSoldier = S("A1Like"); shopTouch.playSoldier = S("A11Soldier_play");
-        shopTouch.unlockAfrican = S("A2African_unlock"); shopTouch.playAfrican = S("A2African_play");
-        shopTouch.unlockMazecraft = S("A33Mazecraft_unlock"); shopTouch.playMazecraft = S("A33Mazecraft_play");
-        shopTouch.unlockDoogie = S("A44Doogie_unlock"); shopTouch.playDoogie = S("A44Doogie_play");
-        shopTouch.unlockGhost = S("A55Ghost_unlock"); shopTouch.playGhost = S("A55Ghost_play");
-        shopTouch.unlockShield = S("A77Shield_unlock"); shopTouch.OnShield = S("A77Shield_ON"); shopTouch.OffShield = S("A77Shield_OFF");
-        shopTouch.unlockSuperSpeed = S("A88SS_unlock"); shopTouch.OnSuperSpeed = S("A88SS_ON"); shopTouch.OffSuperSpeed = S("A88SS_OFF");
-        shopTouch.unlockBannerAds = S("A9_unlock");
-        shopTouch.scoreAfrican = 50; shopTouch.scoreMazecraft = 100; shopTouch.scoreDoogie = 150; shopTouch.scoreGhost = 200;
-        shopTouch.scoreShield = 100; shopTouch.scoreSuperSpeed = 100; shopTouch.scoreBannerAds = 300;
         shopTouch.PointsParticle = Obj("PointsParticle", shop, 0, 4, 0, false);
         (shopTouch.maze_tulow, shopTouch.maze_rekaP, shopTouch.maze_rekaL) = Shirt("maze_", Obj("maze_shop", shop, 6, -4));
         (shopTouch.maze_menu_tulow, shopTouch.maze_menu_rekaP, shopTouch.maze_menu_rekaL) = menuShirt;
@@ -172,6 +162,16 @@ public static class Scenes
             touch.guiscript = gui;
             touch.SwipeManagerScript = swipe;
             touch.musicSwitcherScript = music;
+            touch.unlockSoldier = S("A1Like"); touch.playSoldier = S("A11Soldier_play");
+            touch.unlockAfrican = S("A2African_unlock"); touch.playAfrican = S("A2African_play");
+            touch.unlockMazecraft = S("A33Mazecraft_unlock"); touch.playMazecraft = S("A33Mazecraft_play");
+            touch.unlockDoogie = S("A44Doogie_unlock"); touch.playDoogie = S("A44Doogie_play");
+            touch.unlockGhost = S("A55Ghost_unlock"); touch.playGhost = S("A55Ghost_play");
+            touch.unlockShield = S("A77Shield_unlock"); touch.OnShield = S("A77Shield_ON"); touch.OffShield = S("A77Shield_OFF");
+            touch.unlockSuperSpeed = S("A88SS_unlock"); touch.OnSuperSpeed = S("A88SS_ON"); touch.OffSuperSpeed = S("A88SS_OFF");
+            touch.unlockBannerAds = S("A9_unlock");
+            touch.scoreAfrican = 50; touch.scoreMazecraft = 100; touch.scoreDoogie = 150; touch.scoreGhost = 200;
+            touch.scoreShield = 100; touch.scoreSuperSpeed = 100; touch.scoreBannerAds = 300;
         }
         Add<checkShirts>(Obj("checkShirts")).menutouches_script = shopTouch;
 

@@ -17,7 +17,11 @@ public abstract class Play
     protected static string Do(params string[] commands)
     {
         string output = "";
-        foreach (string command in commands) output = Host.Run(command);
+        foreach (string command in commands)
+        {
+            output = Host.Run(command);
+            Assert.DoesNotContain("error:", output);
+        }
         return output;
     }
 
