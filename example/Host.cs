@@ -42,7 +42,7 @@ public static class Host
                 "click" => Engine.Buttons.Contains(rest) ? Frame(() => Engine.Step(click: rest)) : "no button " + rest + " here\n",
                 "enter" => Enter(rest),
                 "send" => Send(w[1], w[2]),
-                "wait" => Frame(() => Frames(Number(w[1]), () => Engine.Step())),
+                "wait" => Frame(() => { for (int i = 0; i < Frames(Number(w[1])); i++) Engine.Step(); }),
                 "look" => Look(),
                 "prefs" => string.Join("", Engine.Prefs.Select(p => $"{p.Key} = {p.Value}\n")),
                 _ => "unknown command " + w[0] + "\n",
@@ -62,10 +62,7 @@ public static class Host
         return null;
     }
 
-    static void Frames(float seconds, Action step)
-    {
-        for (int i = 0; i < Math.Round(seconds / Engine.FrameSeconds); i++) step();
-    }
+    static int Frames(float seconds) => (int)Math.Round(seconds / Engine.FrameSeconds);
 
     static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
@@ -109,7 +106,7 @@ public static class Host
     static string Key(string name, float seconds)
     {
         if (!Enum.TryParse(name, out KeyCode key) || key == KeyCode.None) return "no key " + name + "\n";
-        int frames = Math.Max(1, (int)Math.Round(seconds / Engine.FrameSeconds));
+        int frames = Math.Max(1, Frames(seconds));
         return Frame(() =>
         {
             for (int i = 0; i < frames; i++) Engine.Step(null, key, i == 0, i == frames - 1);

@@ -173,8 +173,9 @@ namespace UnityEngine
 
         static void CheckTriggers()
         {
+            List<Collider> triggers = Active<Collider>().Where(t => t.isTrigger).ToList();
             foreach (CharacterController cc in Active<CharacterController>())
-                foreach (Collider t in Active<Collider>().Where(t => t.isTrigger && t.gameObject != cc.gameObject))
+                foreach (Collider t in triggers.Where(t => t.gameObject != cc.gameObject))
                 {
                     if (!Live(cc) || !Live(t)) continue;
                     bool now = cc.Overlaps(t);
@@ -244,11 +245,6 @@ namespace UnityEngine
             if (building || !o.activeInHierarchy) return;
             foreach (Component c in o.components.ToList()) if (!c.awoken) { c.awoken = true; Call(c, "Awake"); }
             foreach (Transform child in o.transform.children.ToList()) Wake(child.gameObject);
-        }
-
-        internal static void Added(Component c)
-        {
-            if (!building && Live(c)) { c.awoken = true; Call(c, "Awake"); }
         }
 
         internal static bool Send(GameObject o, string message, bool activeOnly, params object[] args)

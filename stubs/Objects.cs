@@ -71,7 +71,7 @@ namespace UnityEngine
             foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
                 if (f.FieldType == typeof(GUIStyle) && f.GetValue(c) == null) f.SetValue(c, new GUIStyle { name = f.Name });
             components.Add(c);
-            Engine.Added(c);
+            Engine.Wake(this);
             return c;
         }
 
