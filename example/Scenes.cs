@@ -289,22 +289,26 @@ public static class Scenes
         gemDiamond.CameraRelativeControlScript = control; gemDiamond.instCharacterScript = character; gemDiamond.flame = flame;
         gemDiamond.diamond_particle = Obj("diamond_particle", diamond, active: false); gemDiamond.musicSwitcherScript = music;
 
-        // The ghost: its trigger shows it; meeting it is fought, saved or fatal.
-        GameObject ghostParent = Obj("ghost_parent", null, 45, 0, 0);
-        GameObject ghostObject = Seen("ghost", ghostParent, 0, 1, 0, false);
-        Collider ghostBox = Add<Collider>(ghostObject);
-        ghostBox.isTrigger = true; ghostBox.size = new Vector3(2, 4, 2);
-        ghost ghostScript = Add<ghost>(ghostObject);
-        ghostScript.be = Seen("ghost_body", ghostObject);
-        Add<ghostCulling>(ghostObject).GhostForCulling = ghostScript.be.renderer;
-        ghostScript.ghost_parent = ghostParent; ghostScript.player = player; ghostScript.playerBlob = blob; ghostScript.GUIscript2script = gui;
-        ghostScript.fightParticle = Obj("fightParticle", ghostParent, active: false);
-        ghostScript.soulParticle = Obj("soulParticle", ghostParent, active: false);
-        ghostScript.soulPlayerParticle = Obj("soulPlayerParticle", active: false);
-        ghostScript.explosionParticle = Obj("explosionParticle", active: false);
-        ghostScript.CameraRelativeControlScript = control; ghostScript.musicSwitcherScript = music;
-        enableNewGhost ghostTrigger = Add<enableNewGhost>(Trigger("ghost_trigger", 40, 0));
-        ghostTrigger.ghostObject = ghostObject; ghostTrigger.ghostTarget = Seen("ghost_target", null, 45, 3, 0, false); ghostTrigger.musicSwitcherScript = music;
+        // Two ghosts: each trigger shows its ghost; meeting one is fought, saved or fatal.
+        GameObject soulPlayerParticle = Obj("soulPlayerParticle", active: false), explosionParticle = Obj("explosionParticle", active: false);
+        foreach (var (suffix, z) in new[] { ("", 0f), ("2", 10f) })
+        {
+            GameObject ghostParent = Obj("ghost_parent" + suffix, null, 45, 0, z);
+            GameObject ghostObject = Seen("ghost" + suffix, ghostParent, 0, 1, 0, false);
+            Collider ghostBox = Add<Collider>(ghostObject);
+            ghostBox.isTrigger = true; ghostBox.size = new Vector3(2, 4, 2);
+            ghost ghostScript = Add<ghost>(ghostObject);
+            ghostScript.be = Seen("ghost_body" + suffix, ghostObject);
+            Add<ghostCulling>(ghostObject).GhostForCulling = ghostScript.be.renderer;
+            ghostScript.ghost_parent = ghostParent; ghostScript.player = player; ghostScript.playerBlob = blob; ghostScript.GUIscript2script = gui;
+            ghostScript.fightParticle = Obj("fightParticle" + suffix, ghostParent, active: false);
+            ghostScript.soulParticle = Obj("soulParticle" + suffix, ghostParent, active: false);
+            ghostScript.soulPlayerParticle = soulPlayerParticle;
+            ghostScript.explosionParticle = explosionParticle;
+            ghostScript.CameraRelativeControlScript = control; ghostScript.musicSwitcherScript = music;
+            enableNewGhost ghostTrigger = Add<enableNewGhost>(Trigger("ghost_trigger" + suffix, 40, z));
+            ghostTrigger.ghostObject = ghostObject; ghostTrigger.ghostTarget = Seen("ghost_target" + suffix, null, 45, 3, z, false); ghostTrigger.musicSwitcherScript = music;
+        }
 
         // Falling, scenery.
         Add<fall>(Trigger("fall", 55, 0)).spawnPoint = Obj("spawnPoint", null, 0, 1, 0).transform;

@@ -82,6 +82,8 @@ public class LevelTests : Play
     public void BlueGemShieldsForTwentySecondsAndBeatsTheGhost()
     {
         EnterLevel();
+        Do("enter gem_blue", "key Escape", "click Main Menu", "wait 0.1");
+        EnterLevel();
         Assert.Contains("sound: shieldSound", Do("enter gem_blue"));
         Assert.True(Active("shield"));
         Do("enter ghost_trigger");
@@ -131,13 +133,14 @@ public class LevelTests : Play
     {
         EnterLevel();
         foreach (int i in new[] { 1, 2, 3, 4 }) Do("enter gem_red" + i, "wait 0.3");
-        Do("enter ghost_trigger", "enter ghost", "wait 1.5");
+        Do("enter ghost_trigger", "enter ghost_trigger2", "enter ghost2", "wait 1.5");
         Assert.Contains("Save Me", Shown);
         string output = Do("click Save Me");
         Assert.Contains("screen: Maze2 - SaveMe 20p", output);
         Assert.Equal(0, scoreCounter.score);
         Do("wait 2");
-        Assert.False(Active("ghost_parent"));
+        Assert.False(Active("ghost_parent2"));
+        Assert.True(Active("ghost_parent"));
         Assert.True(Active("Player"));
         Assert.Equal(1, Time.timeScale);
     }
@@ -248,6 +251,17 @@ public class LevelTests : Play
         Assert.Equal("level1", Application.loadedLevelName);
         Do("wait 3.2", "enter finish", "key Escape", "wait 0.1");
         Assert.Equal("menu", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void NewRecordShowsTheStarsOfItsOwnTime()
+    {
+        EnterLevel();
+        Do("enter start_trigger", "wait 160", "enter finish");
+        Assert.Equal("star2Gold", Texture("endlevelGUI"));
+        Do("tap endlevel_playAgain", "wait 3.2", "enter start_trigger", "wait 1", "enter finish");
+        Assert.Contains("NEW RECORD!", Shown);
+        Assert.Equal("star3Gold", Texture("endlevelGUI"));
     }
 
     [Fact]

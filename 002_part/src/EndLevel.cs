@@ -153,7 +153,7 @@ public class EndLevel : MonoBehaviour
 	
 	public void SetStarLevelEnd()
 	{
-		float zx = EndTimer2Script.newScore;
+		float zx = EndTimer2Script.score;
 		
 		if(whatLevelID == 1)
 		{

@@ -34,7 +34,7 @@ public virtual void  Start (){
 /// "GUIscript2script.PlayerKilled" is turned off after the check
 /// </summary>
 public virtual void  Update (){
-	if (GUIscript2script.SavedFromGhost) {
+	if (GUIscript2script.SavedFromGhost && triggeredGhost) {
 		ContinueDestroyGhost ();
 	}
 	if (GUIscript2script.PlayerKilled) {
@@ -86,7 +86,7 @@ public virtual IEnumerator  DestroyGhost (){
 }
 
 public virtual IEnumerator  DestroyGhost20p (){
-	// Only this path sets triggeredGhost.
+	// The popup paths set triggeredGhost, so a save destroys the ghost that caught the player.
 	triggeredGhost = true;
 	musicSwitcherScript.CartoonFightSound();
 	CameraRelativeControlScript.moveForward = false;
@@ -99,6 +99,7 @@ public virtual IEnumerator  DestroyGhost20p (){
 }
 
 public virtual IEnumerator  LackOf20p (){
+	triggeredGhost = true;
 	musicSwitcherScript.CartoonFightSound();
 	CameraRelativeControlScript.isMovementEnabled = false;
 	CameraRelativeControlScript.moveForward = false;
