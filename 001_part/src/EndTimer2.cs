@@ -40,6 +40,7 @@ public class EndTimer2 : MonoBehaviour {
 	// Put your own code in here, but make sure to save your level name to the HScoreLevel(number) string.
 	
 	public virtual void OnTriggerEnter(Collider collision) {		
+		if (collision.tag != "Player" || EndOfLevel) return; // the level ends once, for the player
 		if (LevelName != "menu") EndOfLevel = true; // level has ended
 		script2.enabled = false; 
 		score = script2.guiTime; // assign score with a time

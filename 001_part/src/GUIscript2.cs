@@ -352,7 +352,9 @@ public class GUIscript2 : MonoBehaviour
 				this.menuobj.SetActive (true);
 				this.gemToOff.SetActive (false);
 			}
-			this.offset -= Time.deltaTime * this.speed;
+			if (Event.current.type == EventType.Repaint) {
+				this.offset -= Time.deltaTime * this.speed;
+			}
 			GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.askingBackgr);
 			this.yesnoMenu.normal.textColor = Color.black;
 			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2 - Screen.width / 2), (float)(Screen.height / 2) - (float)Screen.height / 3.6f, (float)Screen.width / 1f, (float)Screen.height / 1.8f), string.Empty, this.yesnoMenu);

@@ -6,8 +6,8 @@ public class GemCounter : MonoBehaviour {
 	public Vector3 targetPosition;
 	public GameObject PickupParticle;
 	/// <summary>
-	/// Shared by every gem: set on pickup and cleared on trigger exit, so while one gem is being
-	/// collected the others ignore the player.
+	/// Shared by every gem: set on pickup and cleared when the picked gem's trigger is left, so
+	/// while one gem is being collected the others ignore the player.
 	/// </summary>
 	public static bool GemRedStop;
 	public static int add10p;
@@ -42,7 +42,7 @@ public class GemCounter : MonoBehaviour {
 	}
 	
 	public void  OnTriggerExit ( Collider collision  ){
-		if(GemRedStop){
+		if(GemRedStop && shouldFlyUp){
 			GemRedStop = false;
 			scoreCounter.UpdateScore();
 			// The 1.8 second delay lets the gem keep flying up and the particle play before
