@@ -175,7 +175,6 @@ public class GUIscript2 : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool oscar = true;
 		if (this.whatLevelIsLoaded == "menu") {
 			SoundsMute ();
 		}
@@ -192,7 +191,7 @@ public class GUIscript2 : MonoBehaviour
 				this.pauseStyleSwitch = this.playStyle;
 			}
 		}
-		if ((Input.GetKeyUp (KeyCode.Escape) == oscar) && this.whatLevelIsLoaded != "menu") {
+		if (Input.GetKeyUp (KeyCode.Escape) && this.whatLevelIsLoaded != "menu") {
 			this.pausefunction = true;
 			this.exitToMM = true;
 		}
@@ -380,7 +379,6 @@ public class GUIscript2 : MonoBehaviour
 			GUI.Label (new Rect ((float)(Screen.width / 4), 0f, (float)(Screen.width / 2), (float)(Screen.height / 5)), "QUALITY SETTINGS", this.yesnoMenu);
 			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 3.5f, (float)(Screen.height / 2) - (float)Screen.height / 3.5f, (float)Screen.width / 1.75f, (float)Screen.height / 1.75f), string.Empty, this.askingPurple);
 			string[] names = QualitySettings.names;
-			Int32 qualityLevel = QualitySettings.GetQualityLevel ();
 			GUILayout.BeginVertical (new GUILayoutOption[0]);
 			for (Int32 i = 0; i < names.Length; i++) {
 				if (GUILayout.Button (names [i], this.yesno, new GUILayoutOption[0])) {
