@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class GUIscript2 : MonoBehaviour
@@ -338,7 +337,7 @@ public class GUIscript2 : MonoBehaviour
 				this.AchvMenuOffScript = false;
 			}
 			this.SumTotalScore = PlayerPrefs.GetInt ("SaveTotalScore");
-			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 21), (float)(Screen.height / 2) - (float)Screen.height / 2f, (float)(Screen.width / 2), (float)(Screen.height / 6)), new GUIContent (RuntimeServices.op_Addition (" ", this.SumTotalScore)), this.buttonStajl);
+			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 21), (float)(Screen.height / 2) - (float)Screen.height / 2f, (float)(Screen.width / 2), (float)(Screen.height / 6)), new GUIContent (" " + this.SumTotalScore), this.buttonStajl);
 		}
 		if (this.CreditsMenu) {
 			this.MazeLogo.SetActive (false);
@@ -405,7 +404,7 @@ public class GUIscript2 : MonoBehaviour
 				this.SumTotalScore = PlayerPrefs.GetInt ("SaveTotalScore");
 				this.ChooseLevelMenuOffScript = true;
 			}
-			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 21), (float)(Screen.height / 2) - (float)Screen.height / 2f, (float)(Screen.width / 2), (float)(Screen.height / 6)), new GUIContent (RuntimeServices.op_Addition (" ", this.SumTotalScore)), this.buttonStajl);
+			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 21), (float)(Screen.height / 2) - (float)Screen.height / 2f, (float)(Screen.width / 2), (float)(Screen.height / 6)), new GUIContent (" " + this.SumTotalScore), this.buttonStajl);
 			if (Event.current.type == EventType.KeyDown && Event.current.keyCode == KeyCode.Escape) {
 				this.chooseLevel = false;
 				this.menuStart = true;
@@ -434,7 +433,7 @@ public class GUIscript2 : MonoBehaviour
 		if (!this.scriptEndTimer.EndOfLevel && this.whatLevelIsLoaded != "menu") {
 			this.displayRedGemPoints = string.Format ("{0}", scoreCounter.score);
 			if (!this.isMapEnabled) {
-				GUI.Label (new Rect ((float)(Screen.width / 2) + (float)Screen.width / 2.5f, (float)Screen.height / 1.1f - (float)Screen.height / 7.5f, (float)Screen.width / 6.66f, (float)Screen.height / 3.75f), new GUIContent (RuntimeServices.op_Addition (string.Empty, this.displayRedGemPoints)), this.procenty);
+				GUI.Label (new Rect ((float)(Screen.width / 2) + (float)Screen.width / 2.5f, (float)Screen.height / 1.1f - (float)Screen.height / 7.5f, (float)Screen.width / 6.66f, (float)Screen.height / 3.75f), new GUIContent (this.displayRedGemPoints), this.procenty);
 			}
 			if (GUI.Button (new Rect ((float)(Screen.width / 84), (float)(Screen.height - this.MapButtonHeight - Screen.height / 2), (float)this.MapButtonWidth, (float)this.MapButtonHeight), string.Empty, this.mapButtonStyleSwitch)) {
 				this.isMapEnabled = !this.isMapEnabled;
@@ -521,7 +520,7 @@ public class GUIscript2 : MonoBehaviour
 			GUILayout.EndHorizontal ();
 			GUILayout.EndArea ();
 		}
-		if (!RuntimeServices.EqualityOperator (this.async, null) && !this.fullHD) {
+		if (this.async != null && !this.fullHD) {
 			GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.loadingBackground);
 			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 4), (float)(Screen.height / 2 - Screen.height / 4), (float)(Screen.width / 2), (float)(Screen.height / 2)), "LOADING...", this.loading);
 		}
