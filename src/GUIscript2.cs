@@ -209,17 +209,17 @@ public class GUIscript2 : MonoBehaviour
 				Application.Quit ();
 			}
 			if (!PlayerPrefs.HasKey ("AlreadyRated") && PlayerPrefs.HasKey ("0HScoreLevel0") && this.rateSwitch) {
-				GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), askingBackgr);
-				GUI.DrawTexture (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 3.84f, (float)Screen.height / 6.4f - (float)Screen.height / 3.84f, (float)Screen.width / 1.92f, (float)Screen.height / 1.92f), this.starTex);
-				GUILayout.BeginArea (new Rect ((float)(Screen.width / 2 - Screen.width / 4), (float)(Screen.height / 2) - (float)Screen.height / 4.8f, (float)(Screen.width / 2), (float)Screen.height / 2.4f), "If you enjoyed 3D Maze 2\n please leave us a good review! :)", this.askingRate);
+				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), askingBackgr);
+				GUI.DrawTexture (new Rect (Screen.width / 2 - Screen.width / 3.84f, Screen.height / 6.4f - Screen.height / 3.84f, Screen.width / 1.92f, Screen.height / 1.92f), this.starTex);
+				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "If you enjoyed 3D Maze 2\n please leave us a good review! :)", this.askingRate);
 				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-				if (GUI.Button (new Rect (0f, (float)Screen.height / 7.4f, (float)(Screen.width / 4), (float)Screen.height / 4.8f), "Rate", this.yesno)) {
+				if (GUI.Button (new Rect (0f, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "Rate", this.yesno)) {
 					this.MazeRatedonQuit = true;
 					this.rateSwitch = false;
 					PlayerPrefs.SetString ("AlreadyRated", "Rated");
 					Application.OpenURL ("market://details?id=com.lorrorix.Maze2");
 				}
-				if (GUI.Button (new Rect ((float)(Screen.width / 4 + 2), (float)Screen.height / 7.4f, (float)(Screen.width / 4), (float)Screen.height / 4.8f), "No, exit", this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 4 + 2, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "No, exit", this.yesno)) {
 					PlayerPrefs.SetString ("AlreadyRated", "Rated");
 					this.NoRateExit = true;
 					this.rateSwitch = false;
@@ -230,10 +230,10 @@ public class GUIscript2 : MonoBehaviour
 			}
 			this.offset = 0f;
 			this.yesnoMenu.normal.textColor = Color.white;
-			if (GUI.Button (new Rect ((float)Screen.width / 85.4f, (float)(Screen.height / 48), (float)this.MuteWidth, (float)this.MuteHeight), string.Empty, this.soundStyleSwitch)) {
+			if (GUI.Button (new Rect (Screen.width / 85.4f, Screen.height / 48, this.MuteWidth, this.MuteHeight), string.Empty, this.soundStyleSwitch)) {
 				this.isMuted = !this.isMuted;
 			}
-			if (GUI.Button (new Rect ((float)Screen.width / 85.4f, (float)(Screen.height - this.CreditsHeight - Screen.height / 48), (float)this.CreditsWidth, (float)this.CreditsHeight), string.Empty, this.creditsStyle)) {
+			if (GUI.Button (new Rect (Screen.width / 85.4f, Screen.height - this.CreditsHeight - Screen.height / 48, this.CreditsWidth, this.CreditsHeight), string.Empty, this.creditsStyle)) {
 				this.CreditsMenu = true;
 				this.menuStart = false;
 			}
@@ -256,15 +256,15 @@ public class GUIscript2 : MonoBehaviour
 				this.AchievementsCamera.camera.active = false;
 				this.ThirdPCamera.SetActiveRecursively (true);
 			}
-			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 3.5f, (float)(Screen.height / 2) - (float)Screen.height / 3.5f, (float)Screen.width / 1.75f, (float)Screen.height / 1.75f), string.Empty, this.askingPurple);
+			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 3.5f, Screen.height / 2 - Screen.height / 3.5f, Screen.width / 1.75f, Screen.height / 1.75f), string.Empty, this.askingPurple);
 			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-			if (GUI.Button (new Rect ((float)Screen.width / 28.5f, (float)(Screen.height / 19), (float)(Screen.width / 2), (float)(Screen.height / 7)), new GUIContent (" LEADERBOARDS", this.leaderboardTexSwitcher), this.askingPurpleWhich)) {
+			if (GUI.Button (new Rect (Screen.width / 28.5f, Screen.height / 19, Screen.width / 2, Screen.height / 7), new GUIContent (" LEADERBOARDS", this.leaderboardTexSwitcher), this.askingPurpleWhich)) {
 				this.LeaderboardsOn = true;
 			}
-			if (GUI.Button (new Rect ((float)Screen.width / 28.5f, (float)Screen.height / 4.58f, (float)(Screen.width / 2), (float)(Screen.height / 7)), new GUIContent (" ACHIEVEMENTS", this.achievementsTexSwitcher), this.askingPurpleWhich)) {
+			if (GUI.Button (new Rect (Screen.width / 28.5f, Screen.height / 4.58f, Screen.width / 2, Screen.height / 7), new GUIContent (" ACHIEVEMENTS", this.achievementsTexSwitcher), this.askingPurpleWhich)) {
 				this.AchievementsOn = true;
 			}
-			if (GUI.Button (new Rect ((float)Screen.width / 28.5f, (float)Screen.height / 2.6f, (float)(Screen.width / 2), (float)(Screen.height / 7)), new GUIContent (" SIGN OUT", this.GPGStexSwitcher), this.askingPurpleWhich)) {
+			if (GUI.Button (new Rect (Screen.width / 28.5f, Screen.height / 2.6f, Screen.width / 2, Screen.height / 7), new GUIContent (" SIGN OUT", this.GPGStexSwitcher), this.askingPurpleWhich)) {
 				this.SignOutInHS = true;
 			}
 			GUILayout.EndHorizontal ();
@@ -286,10 +286,10 @@ public class GUIscript2 : MonoBehaviour
 				this.AchievementsCamera.camera.active = false;
 				this.ThirdPCamera.SetActiveRecursively (true);
 			}
-			GUI.DrawTexture (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 3.84f, (float)Screen.height / 6.4f - (float)Screen.height / 3.84f, (float)Screen.width / 1.92f, (float)Screen.height / 1.92f), this.starTex);
-			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2 - Screen.width / 4), (float)(Screen.height / 2) - (float)Screen.height / 4.8f, (float)(Screen.width / 2), (float)Screen.height / 2.4f), "If you enjoyed 3D Maze 2\n please leave us a good review! :)", this.askingRate);
+			GUI.DrawTexture (new Rect (Screen.width / 2 - Screen.width / 3.84f, Screen.height / 6.4f - Screen.height / 3.84f, Screen.width / 1.92f, Screen.height / 1.92f), this.starTex);
+			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "If you enjoyed 3D Maze 2\n please leave us a good review! :)", this.askingRate);
 			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-			if (GUI.Button (new Rect (0f, (float)Screen.height / 7.4f, (float)(Screen.width / 4), (float)Screen.height / 4.8f), "Rate!", this.yesno)) {
+			if (GUI.Button (new Rect (0f, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "Rate!", this.yesno)) {
 				this.RateMenu = false;
 				this.menuStart = true;
 				this.MazeRated = true;
@@ -299,7 +299,7 @@ public class GUIscript2 : MonoBehaviour
 				this.ThirdPCamera.SetActiveRecursively (true);
 				Application.OpenURL ("market://details?id=com.lorrorix.Maze2");
 			}
-			if (GUI.Button (new Rect ((float)(Screen.width / 4 + 2), (float)Screen.height / 7.4f, (float)(Screen.width / 4), (float)Screen.height / 4.8f), "No thanks", this.yesno)) {
+			if (GUI.Button (new Rect (Screen.width / 4 + 2, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "No thanks", this.yesno)) {
 				this.RateMenu = false;
 				this.menuStart = true;
 				this.MazeLogo.SetActive (true);
@@ -337,7 +337,7 @@ public class GUIscript2 : MonoBehaviour
 				this.AchvMenuOffScript = false;
 			}
 			this.SumTotalScore = PlayerPrefs.GetInt ("SaveTotalScore");
-			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 21), (float)(Screen.height / 2) - (float)Screen.height / 2f, (float)(Screen.width / 2), (float)(Screen.height / 6)), new GUIContent (" " + this.SumTotalScore), this.buttonStajl);
+			GUI.Label (new Rect (Screen.width / 2 - Screen.width / 21, Screen.height / 2 - Screen.height / 2f, Screen.width / 2, Screen.height / 6), new GUIContent (" " + this.SumTotalScore), this.buttonStajl);
 		}
 		if (this.CreditsMenu) {
 			this.MazeLogo.SetActive (false);
@@ -353,11 +353,11 @@ public class GUIscript2 : MonoBehaviour
 			if (Event.current.type == EventType.Repaint) {
 				this.offset -= Time.deltaTime * this.speed;
 			}
-			GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.askingBackgr);
+			GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
 			this.yesnoMenu.normal.textColor = Color.black;
-			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2 - Screen.width / 2), (float)(Screen.height / 2) - (float)Screen.height / 3.6f, (float)Screen.width / 1f, (float)Screen.height / 1.8f), string.Empty, this.yesnoMenu);
+			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2, Screen.height / 2 - Screen.height / 3.6f, Screen.width / 1f, Screen.height / 1.8f), string.Empty, this.yesnoMenu);
 			GUILayout.BeginVertical (new GUILayoutOption[0]);
-			GUI.Label (new Rect (0f, this.offset, (float)Screen.width / 1f, this.heightCredits), this.CreditsTxt, this.yesnoMenu);
+			GUI.Label (new Rect (0f, this.offset, Screen.width / 1f, this.heightCredits), this.CreditsTxt, this.yesnoMenu);
 			GUILayout.EndVertical ();
 			GUILayout.EndArea ();
 		}
@@ -375,8 +375,8 @@ public class GUIscript2 : MonoBehaviour
 				this.whiteBackground.SetActive (false);
 			}
 			this.yesnoMenu.normal.textColor = Color.black;
-			GUI.Label (new Rect ((float)(Screen.width / 4), 0f, (float)(Screen.width / 2), (float)(Screen.height / 5)), "QUALITY SETTINGS", this.yesnoMenu);
-			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 3.5f, (float)(Screen.height / 2) - (float)Screen.height / 3.5f, (float)Screen.width / 1.75f, (float)Screen.height / 1.75f), string.Empty, this.askingPurple);
+			GUI.Label (new Rect (Screen.width / 4, 0f, Screen.width / 2, Screen.height / 5), "QUALITY SETTINGS", this.yesnoMenu);
+			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 3.5f, Screen.height / 2 - Screen.height / 3.5f, Screen.width / 1.75f, Screen.height / 1.75f), string.Empty, this.askingPurple);
 			string[] names = QualitySettings.names;
 			GUILayout.BeginVertical (new GUILayoutOption[0]);
 			for (Int32 i = 0; i < names.Length; i++) {
@@ -404,7 +404,7 @@ public class GUIscript2 : MonoBehaviour
 				this.SumTotalScore = PlayerPrefs.GetInt ("SaveTotalScore");
 				this.ChooseLevelMenuOffScript = true;
 			}
-			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 21), (float)(Screen.height / 2) - (float)Screen.height / 2f, (float)(Screen.width / 2), (float)(Screen.height / 6)), new GUIContent (" " + this.SumTotalScore), this.buttonStajl);
+			GUI.Label (new Rect (Screen.width / 2 - Screen.width / 21, Screen.height / 2 - Screen.height / 2f, Screen.width / 2, Screen.height / 6), new GUIContent (" " + this.SumTotalScore), this.buttonStajl);
 			if (Event.current.type == EventType.KeyDown && Event.current.keyCode == KeyCode.Escape) {
 				this.chooseLevel = false;
 				this.menuStart = true;
@@ -421,7 +421,7 @@ public class GUIscript2 : MonoBehaviour
 			}
 		}
 		if (this.chooseLevel || this.CreditsMenu || this.HighScoreMenu || this.HighScoresWindow || this.RateMenu || this.AchievementsMenu || this.SettingsMenu) {
-			if (GUI.Button (new Rect ((float)Screen.width / 85.4f, (float)(Screen.height / 48), (float)Screen.width / 13.34f, (float)Screen.height / 7.5f), string.Empty, this.pauseStyleSwitch)) {
+			if (GUI.Button (new Rect (Screen.width / 85.4f, Screen.height / 48, Screen.width / 13.34f, Screen.height / 7.5f), string.Empty, this.pauseStyleSwitch)) {
 				if (this.HighScoresWindow) {
 					this.HighScoresWindow = false;
 					this.HighScoreMenu = true;
@@ -433,24 +433,24 @@ public class GUIscript2 : MonoBehaviour
 		if (!this.scriptEndTimer.EndOfLevel && this.whatLevelIsLoaded != "menu") {
 			this.displayRedGemPoints = string.Format ("{0}", scoreCounter.score);
 			if (!this.isMapEnabled) {
-				GUI.Label (new Rect ((float)(Screen.width / 2) + (float)Screen.width / 2.5f, (float)Screen.height / 1.1f - (float)Screen.height / 7.5f, (float)Screen.width / 6.66f, (float)Screen.height / 3.75f), new GUIContent (this.displayRedGemPoints), this.procenty);
+				GUI.Label (new Rect (Screen.width / 2 + Screen.width / 2.5f, Screen.height / 1.1f - Screen.height / 7.5f, Screen.width / 6.66f, Screen.height / 3.75f), new GUIContent (this.displayRedGemPoints), this.procenty);
 			}
-			if (GUI.Button (new Rect ((float)(Screen.width / 84), (float)(Screen.height - this.MapButtonHeight - Screen.height / 2), (float)this.MapButtonWidth, (float)this.MapButtonHeight), string.Empty, this.mapButtonStyleSwitch)) {
+			if (GUI.Button (new Rect (Screen.width / 84, Screen.height - this.MapButtonHeight - Screen.height / 2, this.MapButtonWidth, this.MapButtonHeight), string.Empty, this.mapButtonStyleSwitch)) {
 				this.isMapEnabled = !this.isMapEnabled;
 			}
-			if (GUI.Button (new Rect ((float)Screen.width / 85.4f, (float)(Screen.height / 46), (float)this.PlayPauseWidth, (float)this.PlayPauseHeight), string.Empty, this.pauseStyleSwitch)) {
+			if (GUI.Button (new Rect (Screen.width / 85.4f, Screen.height / 46, this.PlayPauseWidth, this.PlayPauseHeight), string.Empty, this.pauseStyleSwitch)) {
 				this.pausefunction = !this.pausefunction;
 				this.exitToMM = true;
 			}
 			if (this.exitToMM) {
-				GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.askingBackgr);
-				GUILayout.BeginArea (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 2.4f, (float)(Screen.height / 2) - (float)Screen.height / 2.4f, (float)Screen.width / 1.2f, (float)Screen.height / 1.2f), string.Empty, this.asking);
+				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
+				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2.4f, Screen.height / 2 - Screen.height / 2.4f, Screen.width / 1.2f, Screen.height / 1.2f), string.Empty, this.asking);
 				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-				if (GUI.Button (new Rect ((float)(Screen.width / 30), (float)Screen.height / 4.2f, (float)Screen.width / 2.6f, (float)Screen.height / 2.8f), "Main Menu", this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 30, Screen.height / 4.2f, Screen.width / 2.6f, Screen.height / 2.8f), "Main Menu", this.yesno)) {
 					StartCoroutine (this.LoadALevel (0));
 					this.scriptEndTimer.script2.enabled = false;
 				}
-				if (GUI.Button (new Rect ((float)Screen.width / 2.6f + (float)(Screen.width / 30) + 2f, (float)Screen.height / 4.2f, (float)Screen.width / 2.6f, (float)Screen.height / 2.8f), "Resume", this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 2.6f + Screen.width / 30 + 2f, Screen.height / 4.2f, Screen.width / 2.6f, Screen.height / 2.8f), "Resume", this.yesno)) {
 					this.exitToMM = false;
 					this.pausefunction = false;
 				}
@@ -458,18 +458,18 @@ public class GUIscript2 : MonoBehaviour
 				GUILayout.EndArea ();
 			}
 			if (this.PopupKilledNoSave) {
-				GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.askingBackgr);
-				GUILayout.BeginArea (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 2.4f, (float)(Screen.height / 2) - (float)Screen.height / 2.4f, (float)Screen.width / 1.2f, (float)Screen.height / 1.2f), string.Empty, this.asking);
+				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
+				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2.4f, Screen.height / 2 - Screen.height / 2.4f, Screen.width / 1.2f, Screen.height / 1.2f), string.Empty, this.asking);
 				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-				GUI.Label (new Rect ((float)Screen.width / 3f, (float)(Screen.height / 20), (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("GHOST!"), this.buttonStajl);
+				GUI.Label (new Rect (Screen.width / 3f, Screen.height / 20, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("GHOST!"), this.buttonStajl);
 				this.pausefunction = true;
-				if (GUI.Button (new Rect ((float)Screen.width / 4.2f, (float)(Screen.height / 2), (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("Save Me", this.RedGemTex20pGray), this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 4.2f, Screen.height / 2, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Save Me", this.RedGemTex20pGray), this.yesno)) {
 				}
-				GUI.DrawTexture (new Rect ((float)Screen.width / 4.2f, (float)(Screen.height / 2), (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), this.askingBackgr_35op);
-				if (GUI.Button (new Rect ((float)(Screen.width / 30), (float)Screen.height / 5.4f, (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("Watch Video to Save Me", this.tvAd), this.yesno)) {
+				GUI.DrawTexture (new Rect (Screen.width / 4.2f, Screen.height / 2, Screen.width / 2.6f, Screen.height / 3.8f), this.askingBackgr_35op);
+				if (GUI.Button (new Rect (Screen.width / 30, Screen.height / 5.4f, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Watch Video to Save Me", this.tvAd), this.yesno)) {
 					this._unityAdsStart.SendMessage ("ShowUnityAd");
 				}
-				if (GUI.Button (new Rect ((float)Screen.width / 2.6f + (float)(Screen.width / 30) + 2f, (float)Screen.height / 5.4f, (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("Restart", this.returnTex), this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 2.6f + Screen.width / 30 + 2f, Screen.height / 5.4f, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Restart", this.returnTex), this.yesno)) {
 					this.pausefunction = false;
 					this.PlayerKilled = true;
 					this.PopupKilledNoSave = false;
@@ -478,22 +478,22 @@ public class GUIscript2 : MonoBehaviour
 				GUILayout.EndArea ();
 			}
 			if (this.PopupKilledSaveMe) {
-				GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.askingBackgr);
-				GUILayout.BeginArea (new Rect ((float)(Screen.width / 2) - (float)Screen.width / 2.4f, (float)(Screen.height / 2) - (float)Screen.height / 2.4f, (float)Screen.width / 1.2f, (float)Screen.height / 1.2f), string.Empty, this.asking);
+				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
+				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2.4f, Screen.height / 2 - Screen.height / 2.4f, Screen.width / 1.2f, Screen.height / 1.2f), string.Empty, this.asking);
 				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
 				this.pausefunction = true;
-				GUI.Label (new Rect ((float)Screen.width / 3f, (float)(Screen.height / 20), (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("GHOST!"), this.buttonStajl);
-				if (GUI.Button (new Rect ((float)(Screen.width / 30), (float)Screen.height / 5.4f, (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("Watch Video to Save Me", this.tvAd), this.yesno)) {
+				GUI.Label (new Rect (Screen.width / 3f, Screen.height / 20, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("GHOST!"), this.buttonStajl);
+				if (GUI.Button (new Rect (Screen.width / 30, Screen.height / 5.4f, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Watch Video to Save Me", this.tvAd), this.yesno)) {
 					this._unityAdsStart.SendMessage ("ShowUnityAd");
 				}
-				if (GUI.Button (new Rect ((float)Screen.width / 4.2f, (float)(Screen.height / 2), (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("Save Me", this.RedGemTex20p), this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 4.2f, Screen.height / 2, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Save Me", this.RedGemTex20p), this.yesno)) {
 					this.PopupKilledSaveMe = false;
 					this.SavedFromGhost = true;
 					this.pausefunction = false;
 					scoreCounter.SubtractScore ();
 					this._unityAdsStart.SendMessage ("SaveMe20p_GA");
 				}
-				if (GUI.Button (new Rect ((float)Screen.width / 2.6f + (float)(Screen.width / 30) + 2f, (float)Screen.height / 5.4f, (float)Screen.width / 2.6f, (float)Screen.height / 3.8f), new GUIContent ("Restart", this.returnTex), this.yesno)) {
+				if (GUI.Button (new Rect (Screen.width / 2.6f + Screen.width / 30 + 2f, Screen.height / 5.4f, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Restart", this.returnTex), this.yesno)) {
 					StartCoroutine (this.LoadALevel (this.whatLevelIsLoadedint));
 					this.PopupKilledSaveMe = false;
 				}
@@ -502,27 +502,27 @@ public class GUIscript2 : MonoBehaviour
 			}
 		}
 		if (this.NeedGemsPopup) {
-			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2 - Screen.width / 4), (float)(Screen.height / 2) - (float)Screen.height / 4.8f, (float)(Screen.width / 2), (float)Screen.height / 2.4f), "You need more gems!", this.asking);
+			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "You need more gems!", this.asking);
 			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-			if (GUI.Button (new Rect ((float)(Screen.width / 8), (float)Screen.height / 7.4f, (float)(Screen.width / 4), (float)Screen.height / 4.8f), "OK", this.yesno)) {
+			if (GUI.Button (new Rect (Screen.width / 8, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "OK", this.yesno)) {
 				this.NeedGemsPopup = false;
 			}
-			GUI.DrawTexture (new Rect ((float)Screen.width / 4.8f, (float)(Screen.height / 34), (float)Screen.width / 13.34f, (float)Screen.height / 7.5f), this.RedGemTex);
+			GUI.DrawTexture (new Rect (Screen.width / 4.8f, Screen.height / 34, Screen.width / 13.34f, Screen.height / 7.5f), this.RedGemTex);
 			GUILayout.EndHorizontal ();
 			GUILayout.EndArea ();
 		}
 		if (this.LackOfInternetPopup) {
-			GUILayout.BeginArea (new Rect ((float)(Screen.width / 2 - Screen.width / 4), (float)(Screen.height / 2) - (float)Screen.height / 4.8f, (float)(Screen.width / 2), (float)Screen.height / 2.4f), "No Internet connection or ads\nto be displayed. Sorry", this.asking);
+			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "No Internet connection or ads\nto be displayed. Sorry", this.asking);
 			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
-			if (GUI.Button (new Rect ((float)(Screen.width / 8), (float)Screen.height / 7.4f, (float)(Screen.width / 4), (float)Screen.height / 4.8f), "OK", this.yesno)) {
+			if (GUI.Button (new Rect (Screen.width / 8, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "OK", this.yesno)) {
 				this.LackOfInternetPopup = false;
 			}
 			GUILayout.EndHorizontal ();
 			GUILayout.EndArea ();
 		}
 		if (this.async != null && !this.fullHD) {
-			GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.loadingBackground);
-			GUI.Label (new Rect ((float)(Screen.width / 2 - Screen.width / 4), (float)(Screen.height / 2 - Screen.height / 4), (float)(Screen.width / 2), (float)(Screen.height / 2)), "LOADING...", this.loading);
+			GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.loadingBackground);
+			GUI.Label (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4, Screen.width / 2, Screen.height / 2), "LOADING...", this.loading);
 		}
 	}
 
@@ -663,7 +663,7 @@ public class GUIscript2 : MonoBehaviour
 			this.PlayPauseHeight = 32;
 			this.MapButtonWidth = 64;
 			this.MapButtonHeight = 64;
-			this.heightCredits = (float)Screen.height * 4f;
+			this.heightCredits = Screen.height * 4f;
 			this.yesno.fontSize = 16;
 			this.asking.fontSize = 13;
 			this.yesnoMenu.fontSize = 30;
@@ -694,7 +694,7 @@ public class GUIscript2 : MonoBehaviour
 				this.procenty.fontSize = 45;
 				this.loading.fontSize = 100;
 				this.buttonStajl.fontSize = 50;
-				this.heightCredits = (float)Screen.height * 4f;
+				this.heightCredits = Screen.height * 4f;
 			} else {
 				if (Screen.width <= 1280 && Screen.width >= 1025 && Screen.height <= 800 && Screen.height >= 600) {
 					this.MuteWidth = 96;
@@ -715,7 +715,7 @@ public class GUIscript2 : MonoBehaviour
 					this.askingRate.fontSize = 35;
 					this.procenty.fontSize = 60;
 					this.loading.fontSize = 140;
-					this.heightCredits = (float)Screen.height * 3.8f;
+					this.heightCredits = Screen.height * 3.8f;
 					this.speed = 30f;
 				} else {
 					if (Screen.width > 1280 && Screen.height > 720) {
@@ -737,7 +737,7 @@ public class GUIscript2 : MonoBehaviour
 						this.askingPurpleGray.fontSize = 75;
 						this.askingPurpleWhite.fontSize = 75;
 						this.askingRate.fontSize = 53;
-						this.heightCredits = (float)Screen.height * 4f;
+						this.heightCredits = Screen.height * 4f;
 						this.speed = 45f;
 					} else {
 						if (Screen.width == 1024 && Screen.height <= 768 && Screen.height >= 500) {
@@ -759,7 +759,7 @@ public class GUIscript2 : MonoBehaviour
 							this.askingRate.fontSize = 20;
 							this.procenty.fontSize = 40;
 							this.loading.fontSize = 110;
-							this.heightCredits = (float)Screen.height * 3.5f;
+							this.heightCredits = Screen.height * 3.5f;
 						}
 					}
 				}
