@@ -212,7 +212,7 @@ public class GUIscript2 : MonoBehaviour
 				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), askingBackgr);
 				GUI.DrawTexture (new Rect (Screen.width / 2 - Screen.width / 3.84f, Screen.height / 6.4f - Screen.height / 3.84f, Screen.width / 1.92f, Screen.height / 1.92f), this.starTex);
 				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "If you enjoyed 3D Maze 2\n please leave us a good review! :)", this.askingRate);
-				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+				GUILayout.BeginHorizontal ();
 				if (GUI.Button (new Rect (0f, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "Rate", this.yesno)) {
 					this.MazeRatedonQuit = true;
 					this.rateSwitch = false;
@@ -257,7 +257,7 @@ public class GUIscript2 : MonoBehaviour
 				this.ThirdPCamera.SetActiveRecursively (true);
 			}
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 3.5f, Screen.height / 2 - Screen.height / 3.5f, Screen.width / 1.75f, Screen.height / 1.75f), string.Empty, this.askingPurple);
-			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+			GUILayout.BeginHorizontal ();
 			if (GUI.Button (new Rect (Screen.width / 28.5f, Screen.height / 19, Screen.width / 2, Screen.height / 7), new GUIContent (" LEADERBOARDS", this.leaderboardTexSwitcher), this.askingPurpleWhich)) {
 				this.LeaderboardsOn = true;
 			}
@@ -288,7 +288,7 @@ public class GUIscript2 : MonoBehaviour
 			}
 			GUI.DrawTexture (new Rect (Screen.width / 2 - Screen.width / 3.84f, Screen.height / 6.4f - Screen.height / 3.84f, Screen.width / 1.92f, Screen.height / 1.92f), this.starTex);
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "If you enjoyed 3D Maze 2\n please leave us a good review! :)", this.askingRate);
-			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+			GUILayout.BeginHorizontal ();
 			if (GUI.Button (new Rect (0f, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "Rate!", this.yesno)) {
 				this.RateMenu = false;
 				this.menuStart = true;
@@ -356,7 +356,7 @@ public class GUIscript2 : MonoBehaviour
 			GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
 			this.yesnoMenu.normal.textColor = Color.black;
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2, Screen.height / 2 - Screen.height / 3.6f, Screen.width / 1f, Screen.height / 1.8f), string.Empty, this.yesnoMenu);
-			GUILayout.BeginVertical (new GUILayoutOption[0]);
+			GUILayout.BeginVertical ();
 			GUI.Label (new Rect (0f, this.offset, Screen.width / 1f, this.heightCredits), this.CreditsTxt, this.yesnoMenu);
 			GUILayout.EndVertical ();
 			GUILayout.EndArea ();
@@ -378,9 +378,9 @@ public class GUIscript2 : MonoBehaviour
 			GUI.Label (new Rect (Screen.width / 4, 0f, Screen.width / 2, Screen.height / 5), "QUALITY SETTINGS", this.yesnoMenu);
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 3.5f, Screen.height / 2 - Screen.height / 3.5f, Screen.width / 1.75f, Screen.height / 1.75f), string.Empty, this.askingPurple);
 			string[] names = QualitySettings.names;
-			GUILayout.BeginVertical (new GUILayoutOption[0]);
+			GUILayout.BeginVertical ();
 			for (Int32 i = 0; i < names.Length; i++) {
-				if (GUILayout.Button (names [i], this.yesno, new GUILayoutOption[0])) {
+				if (GUILayout.Button (names [i], this.yesno)) {
 					QualitySettings.SetQualityLevel (i, true);
 				}
 				if (!String.IsNullOrEmpty (names [2])) {
@@ -445,7 +445,7 @@ public class GUIscript2 : MonoBehaviour
 			if (this.exitToMM) {
 				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
 				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2.4f, Screen.height / 2 - Screen.height / 2.4f, Screen.width / 1.2f, Screen.height / 1.2f), string.Empty, this.asking);
-				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+				GUILayout.BeginHorizontal ();
 				if (GUI.Button (new Rect (Screen.width / 30, Screen.height / 4.2f, Screen.width / 2.6f, Screen.height / 2.8f), "Main Menu", this.yesno)) {
 					StartCoroutine (this.LoadALevel (0));
 					this.scriptEndTimer.script2.enabled = false;
@@ -460,7 +460,7 @@ public class GUIscript2 : MonoBehaviour
 			if (this.PopupKilledNoSave) {
 				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
 				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2.4f, Screen.height / 2 - Screen.height / 2.4f, Screen.width / 1.2f, Screen.height / 1.2f), string.Empty, this.asking);
-				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+				GUILayout.BeginHorizontal ();
 				GUI.Label (new Rect (Screen.width / 3f, Screen.height / 20, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("GHOST!"), this.buttonStajl);
 				this.pausefunction = true;
 				if (GUI.Button (new Rect (Screen.width / 4.2f, Screen.height / 2, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Save Me", this.RedGemTex20pGray), this.yesno)) {
@@ -480,7 +480,7 @@ public class GUIscript2 : MonoBehaviour
 			if (this.PopupKilledSaveMe) {
 				GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.askingBackgr);
 				GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 2.4f, Screen.height / 2 - Screen.height / 2.4f, Screen.width / 1.2f, Screen.height / 1.2f), string.Empty, this.asking);
-				GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+				GUILayout.BeginHorizontal ();
 				this.pausefunction = true;
 				GUI.Label (new Rect (Screen.width / 3f, Screen.height / 20, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("GHOST!"), this.buttonStajl);
 				if (GUI.Button (new Rect (Screen.width / 30, Screen.height / 5.4f, Screen.width / 2.6f, Screen.height / 3.8f), new GUIContent ("Watch Video to Save Me", this.tvAd), this.yesno)) {
@@ -503,7 +503,7 @@ public class GUIscript2 : MonoBehaviour
 		}
 		if (this.NeedGemsPopup) {
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "You need more gems!", this.asking);
-			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+			GUILayout.BeginHorizontal ();
 			if (GUI.Button (new Rect (Screen.width / 8, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "OK", this.yesno)) {
 				this.NeedGemsPopup = false;
 			}
@@ -513,7 +513,7 @@ public class GUIscript2 : MonoBehaviour
 		}
 		if (this.LackOfInternetPopup) {
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 4.8f, Screen.width / 2, Screen.height / 2.4f), "No Internet connection or ads\nto be displayed. Sorry", this.asking);
-			GUILayout.BeginHorizontal (new GUILayoutOption[0]);
+			GUILayout.BeginHorizontal ();
 			if (GUI.Button (new Rect (Screen.width / 8, Screen.height / 7.4f, Screen.width / 4, Screen.height / 4.8f), "OK", this.yesno)) {
 				this.LackOfInternetPopup = false;
 			}
