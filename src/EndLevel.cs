@@ -91,11 +91,10 @@ public class EndLevel : MonoBehaviour
 		if(EndTimer2Script.EndOfLevel == true && GUIscript2Script.async == null)
 		{
 			int offsetScore = Screen.width / 30;
-			Vector2 az = Score3DStyle.contentOffset;
-			float f;
+			Vector2 contentOffset = Score3DStyle.contentOffset;
 				
-			az.x = f = offsetScore;
-			Score3DStyle.contentOffset = az;
+			contentOffset.x = offsetScore;
+			Score3DStyle.contentOffset = contentOffset;
 			LeftJoystick.SetActive(false);
 		
 			TurnOnObjectGUI();
@@ -153,17 +152,17 @@ public class EndLevel : MonoBehaviour
 	
 	public void SetStarLevelEnd()
 	{
-		float zx = EndTimer2Script.score;
+		float score = EndTimer2Script.score;
 		
 		if(whatLevelID == 1)
 		{
-			if(zx >= 270) 
+			if(score >= 270) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 150 && zx < 270)
+			else if(score > 150 && score < 270)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -171,7 +170,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 150 && zx > 0)
+			else if(score <= 150 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -183,13 +182,13 @@ public class EndLevel : MonoBehaviour
 		
 		if(whatLevelID == 2)
 		{
-			if(zx >= 300) 
+			if(score >= 300) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 210 && zx < 300)
+			else if(score > 210 && score < 300)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -197,7 +196,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 210 && zx > 0)
+			else if(score <= 210 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -209,13 +208,13 @@ public class EndLevel : MonoBehaviour
 			
 		if(whatLevelID == 3)
 		{
-			if(zx >= 300) 
+			if(score >= 300) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 210 && zx < 300)
+			else if(score > 210 && score < 300)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -223,7 +222,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 210 && zx > 0)
+			else if(score <= 210 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -235,13 +234,13 @@ public class EndLevel : MonoBehaviour
 		
 		if(whatLevelID == 4)
 		{
-			if(zx >= 420) 
+			if(score >= 420) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 240 && zx < 420)
+			else if(score > 240 && score < 420)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -249,7 +248,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 240 && zx > 0)
+			else if(score <= 240 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -261,13 +260,13 @@ public class EndLevel : MonoBehaviour
 			
 		if(whatLevelID == 5)
 		{
-			if(zx >= 510) 
+			if(score >= 510) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 360 && zx < 510)
+			else if(score > 360 && score < 510)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -275,7 +274,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 360 && zx > 0)
+			else if(score <= 360 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -287,13 +286,13 @@ public class EndLevel : MonoBehaviour
 		
 		if(whatLevelID == 6)
 		{
-			if(zx >= 570) 
+			if(score >= 570) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 390 && zx < 570)
+			else if(score > 390 && score < 570)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -301,7 +300,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 390 && zx > 0)
+			else if(score <= 390 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -313,13 +312,13 @@ public class EndLevel : MonoBehaviour
 		
 		if(whatLevelID == 7)
 		{
-			if(zx >= 810) 
+			if(score >= 810) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 570 && zx < 810)
+			else if(score > 570 && score < 810)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -327,7 +326,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 570 && zx > 0)
+			else if(score <= 570 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				
@@ -339,13 +338,13 @@ public class EndLevel : MonoBehaviour
 		
 		if(whatLevelID == 8)
 		{
-			if(zx >= 420) 
+			if(score >= 420) 
 			{
 				StarMat.mainTexture = star1Gold;
 				
 				starParticle1.gameObject.SetActive(true);
 			}
-			else if(zx > 240 && zx < 420)
+			else if(score > 240 && score < 420)
 			{
 				StarMat.mainTexture = star2Gold;
 				
@@ -353,7 +352,7 @@ public class EndLevel : MonoBehaviour
 				
 				starParticle2.gameObject.SetActive(true);
 			}
-			else if(zx <= 240 && zx > 0)
+			else if(score <= 240 && score > 0)
 			{
 				StarMat.mainTexture = star3Gold;
 				

@@ -46,9 +46,9 @@ public class GUIscript : MonoBehaviour
 		 {
 				if(Input.GetTouch(0).phase == TouchPhase.Began)
 				{
-					Vector2 tvv = Input.GetTouch(0).position;
+					Vector2 touchPosition = Input.GetTouch(0).position;
 				
-					if(touchinfoZone.Contains(tvv) && infoscreen == true)
+					if(touchinfoZone.Contains(touchPosition) && infoscreen == true)
 					{
 						infoscreen = false;
 					
@@ -56,7 +56,7 @@ public class GUIscript : MonoBehaviour
 						audio.Play();
 					}
 					
-					if(touchZone2.Contains (tvv))
+					if(touchZone2.Contains (touchPosition))
 						alpha = 0.4f;
 					else
 						alpha = 0.2f;

@@ -15,9 +15,9 @@ public class MainMenuTouch : MonoBehaviour
 			
 			
 			Touch[] myTouches = Input.touches;
-			foreach (Touch mytY in myTouches) 
+			foreach (Touch touch in myTouches) 
 			{
-				Ray ray = Camera.main.ScreenPointToRay(new Vector3(mytY.position.x, mytY.position.y, 0));
+				Ray ray = Camera.main.ScreenPointToRay(new Vector3(touch.position.x, touch.position.y, 0));
 				
 				Debug.DrawRay(ray.origin, ray.direction * 5*2, Color.yellow);
 				
@@ -26,7 +26,7 @@ public class MainMenuTouch : MonoBehaviour
 					   
 						if(hit.collider.gameObject.name== "menu_play") 
 						{
-							if(mytY.phase == TouchPhase.Ended)
+							if(touch.phase == TouchPhase.Ended)
 							{
 								guiscript.chooseLevel = true;
 								guiscript.menuStart	  = false;
@@ -35,7 +35,7 @@ public class MainMenuTouch : MonoBehaviour
 					
 						if(hit.collider.gameObject.name== "menu_shop") 
 						{
-							if(mytY.phase == TouchPhase.Ended)
+							if(touch.phase == TouchPhase.Ended)
 							{
 								guiscript.AchievementsMenu = true;
 								guiscript.menuStart	  = false;
@@ -44,7 +44,7 @@ public class MainMenuTouch : MonoBehaviour
 						
 						if(hit.collider.gameObject.name== "menu_gp") 
 						{
-							if(mytY.phase == TouchPhase.Ended)
+							if(touch.phase == TouchPhase.Ended)
 							{
 								guiscript.HighScoreMenu = true;
 								guiscript.menuStart  = false;
@@ -53,7 +53,7 @@ public class MainMenuTouch : MonoBehaviour
 						
 						if(hit.collider.gameObject.name== "menu_rate") 
 						{
-							if(mytY.phase == TouchPhase.Ended)
+							if(touch.phase == TouchPhase.Ended)
 							{
 								guiscript.RateMenu = true;
 								guiscript.menuStart	  = false;
@@ -62,7 +62,7 @@ public class MainMenuTouch : MonoBehaviour
 						
 						if(hit.collider.gameObject.name== "menu_settings") 
 						{
-							if(mytY.phase == TouchPhase.Ended)
+							if(touch.phase == TouchPhase.Ended)
 							{
 								guiscript.SettingsMenu = true;
 								guiscript.menuStart	  = false;

@@ -22,15 +22,15 @@ public class NotMenuTouch : MonoBehaviour
 			
 			
 		Touch[] myTouches = Input.touches;
-		foreach (Touch mytY in myTouches) 
+		foreach (Touch touch in myTouches) 
 		{
-				Ray ray = Camera.main.ScreenPointToRay(new Vector3(mytY.position.x, mytY.position.y, 0));
+				Ray ray = Camera.main.ScreenPointToRay(new Vector3(touch.position.x, touch.position.y, 0));
 				
 				if (Physics.Raycast(ray, out hit, Mathf.Infinity, myLayerMask)) 
 				{
 					if(hit.collider.gameObject.name== "endlevel_nextLevel") 
 					{
-						if(mytY.phase == TouchPhase.Ended)
+						if(touch.phase == TouchPhase.Ended)
 						{
 							StartCoroutine(guiScript2.LoadALevel(whatLevelIsLoaded + 1));
 						}
@@ -38,7 +38,7 @@ public class NotMenuTouch : MonoBehaviour
 					
 					if(hit.collider.gameObject.name== "endlevel_mainMenu") 
 					{
-						if(mytY.phase == TouchPhase.Ended)
+						if(touch.phase == TouchPhase.Ended)
 						{
 							StartCoroutine(guiScript2.LoadALevel(0));
 						}
@@ -46,7 +46,7 @@ public class NotMenuTouch : MonoBehaviour
 					
 					if(hit.collider.gameObject.name== "endlevel_playAgain") 
 					{
-						if(mytY.phase == TouchPhase.Ended)
+						if(touch.phase == TouchPhase.Ended)
 						{
 							StartCoroutine(guiScript2.LoadALevel(whatLevelIsLoaded));
 						}

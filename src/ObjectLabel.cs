@@ -19,7 +19,7 @@ public class ObjectLabel : MonoBehaviour
     {
 		FontSizeAdjust();
     	
-		string ik = "0:00:00";
+		string noBestTime = "0:00:00";
 		
 		thisTransform = transform;
         
@@ -44,7 +44,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText1")
 		{
 			if(aScoreLevel0 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel0;
 		}
@@ -52,7 +52,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText2")
 		{
 			if(aScoreLevel1 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else 
 				guiText.text = aScoreLevel1;
 		}
@@ -60,7 +60,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText3")
 		{
 			if(aScoreLevel2 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel2;
 		}
@@ -68,7 +68,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText4")
 		{
 			if(aScoreLevel3 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel3;
 		}
@@ -76,7 +76,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText5")
 		{
 			if(aScoreLevel4 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel4;
 		}
@@ -84,7 +84,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText6")
 		{
 			if(aScoreLevel5 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel5;
 		}
@@ -92,7 +92,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText7")
 		{
 			if(aScoreLevel6 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel6;
 		}
@@ -100,7 +100,7 @@ public class ObjectLabel : MonoBehaviour
 		if( gameObject.name == "GUIText8")
 		{
 			if(aScoreLevel7 == "") 
-				guiText.text = ik;
+				guiText.text = noBestTime;
 			else
 				guiText.text = aScoreLevel7;
 		}

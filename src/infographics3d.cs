@@ -49,9 +49,6 @@ public class infographics3d : MonoBehaviour
   }
 
   public virtual void  Update (){
-      // Always true, so the pinch step needs Camera2D active.
-      var Rightsite = true;
-
       // Swipe steps need this trigger entered and FirstTimeInfo missing at Start. The object name
       // picks the step.
       if (firstTimeInfo == true && Triggered == true)
@@ -137,7 +134,7 @@ public class infographics3d : MonoBehaviour
     }
 		
 		//pinch
-		if (firstTimeInfo2D == true && gameObject.name == "2Dinfographics" && Camera2D.gameObject.active == Rightsite)
+		if (firstTimeInfo2D == true && gameObject.name == "2Dinfographics" && Camera2D.gameObject.active)
 		{
 		
             // The pinch step needs no trigger. It writes FirstTimeInfo2D on its first frame, so a
