@@ -4,15 +4,15 @@ using System;
 [Serializable]
 public class instCharacter : MonoBehaviour
 {
-    public CameraRelativeControl speedScript = default( CameraRelativeControl );
-    public GameObject maze_character= default( GameObject );
-    public GameObject maze_character_moro= default( GameObject );
-    public GameObject maze_character_doogie= default( GameObject );
-    public GameObject maze_character_devil= default( GameObject );
-    public GameObject maze_character_african= default( GameObject );
-    public GameObject maze_character_mazecraft= default( GameObject );
-    public float character_speed= default( float );
-    [NonSerialized] public static bool isDevil= default( bool );
+    public CameraRelativeControl speedScript;
+    public GameObject maze_character;
+    public GameObject maze_character_moro;
+    public GameObject maze_character_doogie;
+    public GameObject maze_character_devil;
+    public GameObject maze_character_african;
+    public GameObject maze_character_mazecraft;
+    public float character_speed;
+    [NonSerialized] public static bool isDevil;
     public Texture tulowTexture_indo;
     public Texture tulowTexture_brazil;
     public Texture rekaTexture_brazil;
@@ -45,29 +45,29 @@ public class instCharacter : MonoBehaviour
             UnityEngine.Object.Destroy(maze_character_african);
         
             if (PlayerPrefs.HasKey("Instantiate_Brazil")){
-                maze_tulow.renderer.material.mainTexture =  (tulowTexture_brazil);
-                maze_rekaL.renderer.materials[1].mainTexture =  (rekaTexture_brazil);
-                maze_rekaP.renderer.materials[1].mainTexture =  (rekaTexture_brazil);
+                maze_tulow.renderer.material.mainTexture = tulowTexture_brazil;
+                maze_rekaL.renderer.materials[1].mainTexture = rekaTexture_brazil;
+                maze_rekaP.renderer.materials[1].mainTexture = rekaTexture_brazil;
             }
             else if (PlayerPrefs.HasKey("Instantiate_Turkey")){
-                maze_tulow.renderer.material.mainTexture =  (tulowTexture_turkey);
-                maze_rekaL.renderer.materials[1].mainTexture =  (rekaTexture_turkey);
-                maze_rekaP.renderer.materials[1].mainTexture =  (rekaTexture_turkey);
+                maze_tulow.renderer.material.mainTexture = tulowTexture_turkey;
+                maze_rekaL.renderer.materials[1].mainTexture = rekaTexture_turkey;
+                maze_rekaP.renderer.materials[1].mainTexture = rekaTexture_turkey;
             }
             else if (PlayerPrefs.HasKey("Instantiate_Mexico")){
-                maze_tulow.renderer.material.mainTexture =  (tulowTexture_mexico);
-                maze_rekaL.renderer.materials[1].mainTexture =  (rekaLTexture_mexico);
-                maze_rekaP.renderer.materials[1].mainTexture =  (rekaPTexture_mexico);
+                maze_tulow.renderer.material.mainTexture = tulowTexture_mexico;
+                maze_rekaL.renderer.materials[1].mainTexture = rekaLTexture_mexico;
+                maze_rekaP.renderer.materials[1].mainTexture = rekaPTexture_mexico;
             }
             else if (PlayerPrefs.HasKey("Instantiate_Russia")){
-                maze_tulow.renderer.material.mainTexture =  (tulowTexture_russia);
-                maze_rekaL.renderer.materials[1].mainTexture =  (rekaTexture_russia);
-                maze_rekaP.renderer.materials[1].mainTexture =  (rekaTexture_russia);
+                maze_tulow.renderer.material.mainTexture = tulowTexture_russia;
+                maze_rekaL.renderer.materials[1].mainTexture = rekaTexture_russia;
+                maze_rekaP.renderer.materials[1].mainTexture = rekaTexture_russia;
             }
             else if (PlayerPrefs.HasKey("Instantiate_Indonesia")){
-                maze_tulow.renderer.material.mainTexture =  (tulowTexture_indo);
-                maze_rekaL.renderer.materials[1].mainTexture =  (rekaTexture);
-                maze_rekaP.renderer.materials[1].mainTexture =  (rekaTexture);
+                maze_tulow.renderer.material.mainTexture = tulowTexture_indo;
+                maze_rekaL.renderer.materials[1].mainTexture = rekaTexture;
+                maze_rekaP.renderer.materials[1].mainTexture = rekaTexture;
             }
             else{
                 maze_tulow.renderer.material.mainTexture = tulowTexture;
